@@ -26,8 +26,8 @@ public class IntroSequence : MonoBehaviour {
 	}
 	public void step2(){
 		GameObject.Find("fs").GetComponent<AudioSource> ().Stop ();
-		// Pauses tweens on the wheel; the spinning from LoopRotate is a separate component and is
-		// not stopped by this.
+		// Pauses tweens on the wheel; LoopRotate spins it through iTween, so this stops the
+		// spinning too.
 		iTween.Pause(wheel);
 		iTween.MoveTo(camera, iTween.Hash("x",-3.52f,"y",0f,"time",2f,"delay",0f,"easetype",iTween.EaseType.easeInOutCirc, "oncomplete", "step3", "oncompletetarget", gameObject));
 	}
