@@ -3,11 +3,15 @@ using Xunit;
 public class AdsTests
 {
     [Fact]
-    public void AdmobInterstitialShowsOnlyOnceLoaded()
+    public void CraneLevel2ShowsTheInterstitialOnlyAfterIntroSequenceLoadedOne()
     {
-        TsAdsManager.ShowAdmobInterstitial();
-        Assert.DoesNotContain("interstitial shown", Play.Output(TsAdsManager.ShowAdmobInterstitial));
-        TsAdsManager.InitializeAdmobInterstitial();
-        Assert.Contains("interstitial shown", Play.Output(TsAdsManager.ShowAdmobInterstitial));
+        Play.Load("CraneLevel2");
+        Play.Wait(0.02f);
+        Play.Load("CraneLevel2");
+        Assert.DoesNotContain("interstitial shown", Play.Output(() => Play.Wait(0.02f)));
+        Play.Load("IntroSequence");
+        Play.Wait(0.02f);
+        Play.Load("CraneLevel2");
+        Assert.Contains("interstitial shown", Play.Output(() => Play.Wait(0.02f)));
     }
 }

@@ -32,6 +32,12 @@ static class Play
 
     public static float Alpha(string name) => Find(name).GetComponent<tk2dSprite>().color.a;
 
+    public static string SpriteName(string name)
+    {
+        var sprite = Find(name).GetComponent<tk2dSprite>();
+        return sprite.Collection.spriteNames[sprite.spriteId];
+    }
+
     /// <summary>What the action prints to standard output.</summary>
     public static string Output(Action action)
     {
