@@ -10,9 +10,7 @@ public class CarRideSequenceTests
         Play.Wait(6.6f);
         for (int i = 1; i <= 5; i++)
         {
-            var outline = Play.Find("t" + i + "a").transform.position;
-            Play.Drag("t" + i, outline.x, outline.y);
-            Assert.Equal(1f, Play.Alpha("t" + i + "a"));
+            Play.PlaceOnOutline("t" + i);
             Play.Wait(1.1f);
         }
         Play.Wait(13f);

@@ -10,9 +10,7 @@ public class CarSceneControllerTests
         Play.Wait(6.1f);
         for (int i = 1; i <= 4; i++)
         {
-            var outline = Play.Find("t" + i + "a").transform.position;
-            Play.Drag("t" + i, outline.x, outline.y);
-            Assert.Equal(1f, Play.Alpha("t" + i + "a"));
+            Play.PlaceOnOutline("t" + i);
             Play.Wait(i == 2 ? 5.1f : 1.1f);
         }
         Play.Wait(4f);

@@ -10,9 +10,7 @@ public class CarStorySequenceTests
         Assert.Equal("s5", Play.Find("car").transform.parent.name);
         for (int i = 1; i <= 6; i++)
         {
-            var outline = Play.Find("t" + i + "a").transform.position;
-            Play.Drag("t" + i, outline.x, outline.y);
-            Assert.Equal(1f, Play.Alpha("t" + i + "a"));
+            Play.PlaceOnOutline("t" + i);
             Play.Wait(1.2f);
         }
         Play.Wait(3.2f);

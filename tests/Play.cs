@@ -24,6 +24,14 @@ static class Play
         Host.Release();
     }
 
+    /// <summary>Drags the piece onto its outline (its name plus "a") and checks that the outline shows.</summary>
+    public static void PlaceOnOutline(string piece)
+    {
+        var outline = Find(piece + "a").transform.position;
+        Drag(piece, outline.x, outline.y);
+        Assert.Equal(1f, Alpha(piece + "a"));
+    }
+
     public static void Tap(string name)
     {
         Host.Press(Find(name));
