@@ -117,7 +117,7 @@ namespace UnityEngine
 
         static MonoBehaviour[] Behaviours() => objects.SelectMany(go => go.GetComponents<MonoBehaviour>()).ToArray();
 
-        static void Send(GameObject go, string message, params object[] args)
+        internal static void Send(GameObject go, string message, params object[] args)
         {
             foreach (var behaviour in go.GetComponents<MonoBehaviour>())
                 if (!behaviour.destroyed)

@@ -72,9 +72,7 @@ namespace UnityEngine
         /// <summary>Calls the method on every script of this object; no receiver is no error.</summary>
         public void SendMessage(string methodName)
         {
-            foreach (var behaviour in GetComponents<MonoBehaviour>())
-                if (!behaviour.destroyed)
-                    Host.Call(behaviour, methodName);
+            Host.Send(this, methodName);
         }
 
         public static GameObject Find(string name)
