@@ -73,7 +73,7 @@ public class CarRideSequence : MonoBehaviour {
 		GameObject.Find("ends").GetComponent<AudioSource> ().Play ();
 		GameObject.Find ("end").GetComponent<ParticleSystem> ().Play ();
 		iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("x", 7.5f, "y", -2.02f, "time", 2.1f, "delay", 1f, "easetype", iTween.EaseType.easeOutQuart, "oncomplete", string.Empty, "oncompletetarget", gameObject));
-		iTween.ScaleTo(GameObject.Find ("next"), iTween.Hash("x",1.4f,"y",1.2f,"time",.9f, "easetype",iTween.EaseType.easeOutEagle,"loopType",iTween.LoopType.pingPong));
+		iTween.ScaleTo(GameObject.Find ("next"), iTween.Hash("x",1.4f,"y",1.2f,"time",.9f, "easetype",iTween.EaseType.easeInBounce,"loopType",iTween.LoopType.pingPong));
 
 
 	}

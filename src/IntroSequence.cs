@@ -70,7 +70,7 @@ GameObject.Find("bbbb").GetComponent<tk2dSpriteAnimator> ().Stop ();
 			// One second delay lets the celebration start before the next button slides in.
 			iTween.MoveTo(GameObject.Find("next"), iTween.Hash("x",7.5f,"y",-2.02f,"time",2.1f,"delay",1f,"easetype",iTween.EaseType.easeOutQuart,"oncomplete",string.Empty, "oncompletetarget", gameObject));
 			// pingPong loops forever, making the next button pulse until the scene is left.
-			iTween.ScaleTo(GameObject.Find("next"), iTween.Hash("x",1.4f,"y",1.2f,"time",.9f, "easetype",iTween.EaseType.easeOutEagle,"loopType",iTween.LoopType.pingPong));
+			iTween.ScaleTo(GameObject.Find("next"), iTween.Hash("x",1.4f,"y",1.2f,"time",.9f, "easetype",iTween.EaseType.easeInBounce,"loopType",iTween.LoopType.pingPong));
 	}
 	public void OnButtonPressed(){
 		GameObject.Find ("click").GetComponent<AudioSource> ().Play ();

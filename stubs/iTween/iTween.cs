@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-    public enum EaseType { linear, easeInOutCirc, easeOutElastic, easeOutBounce, easeOutQuart, easeInBounce, easeInElastic, easeOutEagle }
+    public enum EaseType { linear, easeInOutCirc, easeOutElastic, easeOutBounce, easeOutQuart, easeInBounce, easeInElastic }
 
     public enum LoopType { none, loop, pingPong }
 
