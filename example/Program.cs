@@ -62,7 +62,7 @@ public static class Program
         if (sprite != null)
             text += string.Format(" sprite {0} alpha {1:0.###}", sprite.Collection == null ? "-" : sprite.Collection.spriteNames[sprite.spriteId], sprite.color.a);
         if (target.GetComponent<AudioSource>() != null)
-            text += target.GetComponent<AudioSource>().isPlaying ? " sound playing" : " sound stopped";
+            text += target.GetComponent<AudioSource>().isPlaying ? string.Format(" sound playing at {0:0.##} s", target.GetComponent<AudioSource>().time) : " sound stopped";
         if (target.GetComponent<ParticleSystem>() != null)
             text += target.GetComponent<ParticleSystem>().isPlaying ? " particles playing" : " particles stopped";
         if (target.GetComponent<tk2dSpriteAnimator>() != null)

@@ -188,7 +188,8 @@ public class CraneLevel1 : MonoBehaviour
             // and below sends it back to -8.35, and between them the crane sound stops.
             if (DragItem.transform.localPosition.x >= 4.5)
             {
-                GameObject.Find("crane").GetComponent<AudioSource>().Play();
+                if (!GameObject.Find("crane").GetComponent<AudioSource>().isPlaying)
+                    GameObject.Find("crane").GetComponent<AudioSource>().Play();
                 iTween.Resume(CraneSegment1);
                 iTween.Resume(CraneSegment2);
                 iTween.Resume(CraneSegment3);
@@ -196,7 +197,8 @@ public class CraneLevel1 : MonoBehaviour
             }
             else if (DragItem.transform.localPosition.x <= 4.12)
             {
-                GameObject.Find("crane").GetComponent<AudioSource>().Play();
+                if (!GameObject.Find("crane").GetComponent<AudioSource>().isPlaying)
+                    GameObject.Find("crane").GetComponent<AudioSource>().Play();
                 iTween.Resume(CraneSegment1);
                 iTween.Resume(CraneSegment2);
                 iTween.Resume(CraneSegment3);

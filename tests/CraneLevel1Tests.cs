@@ -26,7 +26,7 @@ public class CraneLevel1Tests
     }
 
     [Fact]
-    public void LeverInTheMiddleStopsTheCraneSoundAndLeftSendsTheCraneBack()
+    public void LeverHeldRightKeepsTheCraneSoundGoingTheMiddleStopsItAndLeftSendsTheCraneBack()
     {
         Play.Load("CraneLevel1");
         Play.Wait(11f);
@@ -34,7 +34,7 @@ public class CraneLevel1Tests
         Host.Press(Play.Find("h"));
         Host.Point(4.6f, -1.57f);
         Play.Wait(0.2f);
-        Assert.True(Play.Find("crane").GetComponent<AudioSource>().isPlaying);
+        Assert.True(Play.Find("crane").GetComponent<AudioSource>().time > 0.1f);
         Host.Point(4.3f, -1.57f);
         Play.Wait(0.1f);
         Assert.False(Play.Find("crane").GetComponent<AudioSource>().isPlaying);

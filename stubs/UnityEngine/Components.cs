@@ -26,8 +26,11 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
+        float startedAt;
         public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
+        /// <summary>Seconds into the clip: Play starts it from its beginning.</summary>
+        public float time => isPlaying ? Time.time - startedAt : 0f;
+        public void Play() { isPlaying = true; startedAt = Time.time; }
         public void Stop() => isPlaying = false;
     }
 
