@@ -94,19 +94,19 @@ public class s7_drag : MonoBehaviour
 
         //stop the particles
 
-        if (!GameObject.Find("purp").GetComponent<ParticleSystem>().isPlaying)
+        if (GameObject.Find("purp").GetComponent<ParticleSystem>().isPlaying)
         {
             GameObject.Find("purp").GetComponent<ParticleSystem>().Stop();
         }
 
 
-        if (!GameObject.Find("red").GetComponent<ParticleSystem>().isPlaying)
+        if (GameObject.Find("red").GetComponent<ParticleSystem>().isPlaying)
         {
             GameObject.Find("red").GetComponent<ParticleSystem>().Stop();
         }
 
 
-        if (!GameObject.Find("blue").GetComponent<ParticleSystem>().isPlaying)
+        if (GameObject.Find("blue").GetComponent<ParticleSystem>().isPlaying)
         {
             GameObject.Find("blue").GetComponent<ParticleSystem>().Stop();
         }

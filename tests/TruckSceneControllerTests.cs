@@ -18,6 +18,10 @@ public class TruckSceneControllerTests
         Assert.True(Play.Find("red").GetComponent<ParticleSystem>().isPlaying);
         Assert.True(Play.Find("pp").GetComponent<AudioSource>().isPlaying);
         Assert.InRange(Play.Alpha("carp"), 0.1f, 0.9f);
+        Host.Release();
+        Assert.False(Play.Find("red").GetComponent<ParticleSystem>().isPlaying);
+        Host.Press(Play.Find("brush"));
+        Host.Point(0f, -0.2f);
         Play.Wait(3.5f);
         Host.Release();
         Assert.True(Play.Alpha("carp") >= 1f);
