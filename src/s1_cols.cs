@@ -65,9 +65,12 @@ public class s1_cols : MonoBehaviour {
 	public void done()
 	{
 		GameObject.Find("h").AddComponent<s1_drag>();
-		GameObject.Find("h").AddComponent<ScaleBtnEffect>();
-		GameObject.Find("Sprite").AddComponent<ScaleBtnEffect>();
-		GameObject.Find("Sprite (1)").AddComponent<ScaleBtnEffect>();
+		if (GameObject.Find("h").GetComponent<ScaleBtnEffect>() == null)
+			GameObject.Find("h").AddComponent<ScaleBtnEffect>();
+		if (GameObject.Find("Sprite").GetComponent<ScaleBtnEffect>() == null)
+			GameObject.Find("Sprite").AddComponent<ScaleBtnEffect>();
+		if (GameObject.Find("Sprite (1)").GetComponent<ScaleBtnEffect>() == null)
+			GameObject.Find("Sprite (1)").AddComponent<ScaleBtnEffect>();
 		iTween.Pause(GameObject.Find("Sprite"));
 		iTween.Pause(GameObject.Find("Sprite (1)"));
 	}
