@@ -31,17 +31,17 @@ public class CraneLevel1 : MonoBehaviour
 
     public GameObject GuideItem;
     /// <summary>
-    /// set is 1 only while the lever is live (set in step3, cleared when hand holds three
-    /// children); set1 makes the hand-full branch in Update run only once.
+    /// leverLive is 1 from step3 until hand holds three children; handFull makes the hand-full
+    /// branch in Update run only once.
     /// </summary>
-    int set;
-    int set1;
+    int leverLive;
+    int handFull;
     int set2;
     int set3;
     void Start()
     {
-        set = 0;
-        set1 = 0;
+        leverLive = 0;
+        handFull = 0;
         set2 = 0;
         set3 = 0;
 
@@ -98,7 +98,7 @@ public class CraneLevel1 : MonoBehaviour
         RightItem.AddComponent<ScaleBtnEffect>();
         iTween.Pause(LeftItem);
         iTween.Pause(RightItem);
-        set = 1;
+        leverLive = 1;
     }
     public void step4()
     {
@@ -164,13 +164,13 @@ public class CraneLevel1 : MonoBehaviour
 
     void Update()
     {
-        // Three children under hand means all cargo pieces were attached by s1_cols; set is
-        // cleared first so the lever branch stops moving the crane this frame.
-        if ((hand.transform.childCount == 3)&&(set1==0))
+        // Three children under hand means all cargo pieces were attached by s1_cols; leverLive
+        // is cleared first so the lever branch stops moving the crane this frame.
+        if ((hand.transform.childCount == 3)&&(handFull==0))
         {
             Debug.Log("1");
-            set = 0;
-            set1 = 1;
+            leverLive = 0;
+            handFull = 1;
             Destroy(GameObject.Find("h").GetComponent<s1_drag>());
             // Parenting h to button makes it ride off-screen with the button's tween below.
             GameObject.Find("h").transform.parent = button.transform;
@@ -181,7 +181,7 @@ public class CraneLevel1 : MonoBehaviour
 
         // Runs every frame while armed, so MoveTo is reissued each frame the lever sits past a
         // threshold.
-        if(set==1)
+        if(leverLive==1)
         {
             Debug.Log("2");
             // s1_drag clamps x to 4.11..4.6, so 4.5 and above swings the crane right to 0.48, 4.12
