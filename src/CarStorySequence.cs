@@ -12,9 +12,9 @@ public class CarStorySequence : MonoBehaviour {
 	/// <summary>
 	/// Pieces handed out so far. move raises it before use, so the first piece is t1.
 	/// </summary>
-	private int i;
+	private int pieceIndex;
 	void Start () {
-		i = 0;
+		pieceIndex = 0;
 		GameObject.Find("bs").GetComponent<AudioSource>().Play();
 		iTween.MoveTo(camera, iTween.Hash("x", -4.7f, "y", 0f, "time", 3f, "delay", 0f, "easetype", iTween.EaseType.linear, "oncomplete", "step1", "oncompletetarget", gameObject));
 	
@@ -51,12 +51,12 @@ public class CarStorySequence : MonoBehaviour {
 	}
 	public void move()
 	{
-		i = i + 1;
+		pieceIndex = pieceIndex + 1;
 		// Values 1 to 6 hand out t1 to t6, and the seventh call ends the puzzle. move runs again
-		// only when a piece is placed, so one piece is out at a time and i still names it in
-		// AddPiece.
-		if (i <= 6) {
-			GameObject.Find ("t" + i).GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
+		// only when a piece is placed, so one piece is out at a time and pieceIndex still names it
+		// in AddPiece.
+		if (pieceIndex <= 6) {
+			GameObject.Find ("t" + pieceIndex).GetComponent<tk2dSprite> ().color = new Color (1f, 1f, 1f, 1f);
 			iTween.MoveTo (hand2, iTween.Hash ("x", 0.31f, "y", 1.01f, "time", 1f, "delay", 0f, "easetype", iTween.EaseType.linear, "oncomplete", "AddPiece", "oncompletetarget", gameObject));
 		} else {
 			GameObject.Find("ends").GetComponent<AudioSource>().Play();
@@ -72,10 +72,10 @@ public class CarStorySequence : MonoBehaviour {
 	/// </summary>
 	public void AddPiece()
 	{
-		GameObject.Find("t"+i).transform.parent =  GameObject.Find("s5").transform;
+		GameObject.Find("t"+pieceIndex).transform.parent =  GameObject.Find("s5").transform;
 		iTween.MoveTo(hand2, iTween.Hash("x", -3.36f, "y", 1.01f, "time", 1f, "delay", 0f, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompletetarget", gameObject));
-		GameObject.Find("t"+i).AddComponent<ScaleBtnEffect>();
-		GameObject.Find("t"+i).AddComponent<s5_drag>();
+		GameObject.Find("t"+pieceIndex).AddComponent<ScaleBtnEffect>();
+		GameObject.Find("t"+pieceIndex).AddComponent<s5_drag>();
 	}
 	public void PauseTaggedObjects()
 	{
