@@ -66,8 +66,8 @@ public class s4_drag : MonoBehaviour {
 	
 	void OnMouseDrag()
 	{
-		var distance = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		var position = Camera.main.ScreenToWorldPoint(distance) + offset;
+		var curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		var position = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		gameObject.transform.position = new Vector3 (position.x, position.y, 0);
 		place_sprites(gameObject.transform.name, gameObject.transform.name + "a");
 		if (ActionMoveEvent != null) {

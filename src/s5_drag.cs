@@ -67,10 +67,10 @@ public class s5_drag : MonoBehaviour {
 	
 	void OnMouseDrag()
 	{
-		var distance = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
+		var curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		// The offset from the press keeps the cursor on the same spot of the piece. z is forced to
 		// 0 below.
-		var position = Camera.main.ScreenToWorldPoint(distance) + offset;
+		var position = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
 		gameObject.transform.position = new Vector3 (position.x, position.y, 0);
 		gameObject.transform.position = new Vector3 (position.x, position.y, 0);
 		place_sprites(gameObject.transform.name, gameObject.transform.name + "a");
