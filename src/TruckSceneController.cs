@@ -156,7 +156,7 @@ public class TruckSceneController : MonoBehaviour
 	/// </summary>
 	void Update(){
 		if (GameObject.Find("carp").GetComponent<tk2dSprite>().color.a>=1f&&paintPending == true) {
-			Debug.Log(GameManager.Instance.ps+string.Empty);
+			Debug.Log(GameManager.Instance.ps);
 			paintPending = false;
 			if(GameObject.Find ("purp").GetComponent<ParticleSystem> ().isPlaying){
 				GameObject.Find("purp").GetComponent<ParticleSystem>().Stop();
