@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 public class AdsTests
@@ -6,12 +7,12 @@ public class AdsTests
     public void CraneLevel2ShowsTheInterstitialOnlyAfterIntroSequenceLoadedOne()
     {
         Play.Load("CraneLevel2");
-        Play.Wait(0.02f);
+        Play.Wait(Host.FrameTime);
         Play.Load("CraneLevel2");
-        Assert.DoesNotContain("interstitial shown", Play.Output(() => Play.Wait(0.02f)));
+        Assert.DoesNotContain("interstitial shown", Play.Output(() => Play.Wait(Host.FrameTime)));
         Play.Load("IntroSequence");
-        Play.Wait(0.02f);
+        Play.Wait(Host.FrameTime);
         Play.Load("CraneLevel2");
-        Assert.Contains("interstitial shown", Play.Output(() => Play.Wait(0.02f)));
+        Assert.Contains("interstitial shown", Play.Output(() => Play.Wait(Host.FrameTime)));
     }
 }

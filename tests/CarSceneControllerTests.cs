@@ -60,7 +60,7 @@ public class CarSceneControllerTests
         Play.Wait(3.6f);
         Play.Tap("BlueButton");
         Play.Load("CarSceneController");
-        Play.Wait(0.02f);
+        Play.Wait(Host.FrameTime);
         Assert.Equal("bluecar", Play.SpriteName("car"));
         Assert.Equal("bluecar", Play.SpriteName("car2"));
     }
